@@ -12,6 +12,7 @@ namespace Мельница
         public static aray60 _3NumInLine;
         public static aray24 CircleCoord;
         public static aray60 three_in_line;
+        public static map24 maps;
         public static aray40 mapsA_flag;
         public static bool isInitialized;
         [System.STAThreadAttribute()]
