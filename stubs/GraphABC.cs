@@ -28,7 +28,7 @@ namespace GraphABC
 
         static GraphABC()
         {
-            Draw(g => g.Clear(Color.White));
+            ClearWindow();
         }
 
         public static Color RGB(int r, int g, int b) => Color.FromArgb(r, g, b);
@@ -98,7 +98,7 @@ namespace GraphABC
 
         internal static void NewLine()
         {
-            using (var font = new Font(FontFamily.GenericSansSerif, fontSize))
+            using (Font font = CurrentFont())
                 cursor = new Point(0, cursor.Y + font.Height);
         }
 
@@ -146,7 +146,7 @@ namespace GraphABC
             SizeF size = SizeF.Empty;
             Shape((g, brush, pen) =>
             {
-                using (var font = new Font(FontFamily.GenericSansSerif, fontSize))
+                using (Font font = CurrentFont())
                 using (var text = new SolidBrush(fontColor))
                 {
                     size = g.MeasureString(s, font);
@@ -156,6 +156,8 @@ namespace GraphABC
             });
             return size;
         }
+
+        private static Font CurrentFont() => new Font(FontFamily.GenericSansSerif, fontSize);
 
         private static void Shape(Action<Graphics, Brush, Pen> draw) => Draw(g =>
         {
