@@ -98,6 +98,15 @@ namespace galdeVia.Tests
             Put(1, 9);
             Click(10);
             Assert.Equal(2, At(11));
+
+            NewGame(); //компьютер ходит первым, за Игрока 1
+            comp = 1;
+            Put(1, 4, 5);
+            Click(10); //щелчок отдаёт ход компьютеру
+            Assert.Equal(1, At(3));
+            Assert.Equal(0, At(10));
+            Assert.Equal(8, t2); //мельница 3-4-5 засчитана против Игрока 2
+            Assert.Equal(0, c % 2);
         }
 
         [Fact]

@@ -327,11 +327,47 @@ namespace Мельница
             return a;
         }
 
+        public static void swap_players()//меняет местами фишки, счётчики и мельницы Игрока1 и Игрока2
+        {
+            int t;
+            for (int i = 1; i <= 24; i++)
+                if (maps.NullBasedArray[i - 1] != 0) maps.NullBasedArray[i - 1] = 3 - maps.NullBasedArray[i - 1];
+            for (int i = 1; i <= 20; i++)
+            {
+                t = mapsA_flag[i].NullBasedArray[0];
+                mapsA_flag[i].NullBasedArray[0] = mapsA_flag[i].NullBasedArray[1];
+                mapsA_flag[i].NullBasedArray[1] = t;
+            }
+            t = s1; s1 = s2; s2 = t;
+            t = t1; t1 = t2; t2 = t;
+        }
+
         public static void CompStep()//обработчик хода компьютера
         {
             int b1, c2, d3, i, i2, j3, g1, h = default;
             int l2, q2, j2, k2, l3, m3, n3, p1, q1, q3, r3, s3, d1, e1, x1, y1, v1, w1, n1, o1, a2, b2, u2, w2, f1;
             int i1 = 24;
+            if (comp == 1)//компьютер - Игрок1: ходит за Игрока2, поменявшись с ним местами, и перерисовывает поле
+            {
+                swap_players();
+                comp = 2;
+                c++;
+                CompStep();
+                c--;
+                comp = 1;
+                swap_players();
+                if (t1 > 2 && t2 > 2)
+                {
+                    tablo();
+                    for (i = 1; i <= 24; i++)
+                        if (maps.NullBasedArray[i - 1] != 0)
+                        {
+                            GraphABC.GraphABC.SetBrushColor(maps.NullBasedArray[i - 1] == 1 ? GraphABC.GraphABC.RGB(126, 78, 199) : GraphABC.GraphABC.RGB(63, 229, 21));
+                            GraphABC.GraphABC.Circle(CircleCoord[i].NullBasedArray[0], CircleCoord[i].NullBasedArray[1], 20);
+                        }
+                }
+                return;
+            }
             if (c % 2 == 0 && s2 > 0 && comp == 2)
             {
                 m = 0;
@@ -1278,7 +1314,7 @@ namespace Мельница
                     }
                 }
                 
-                if (t2 == 2)
+                if ((comp == 1 ? t1 : t2) == 2)
                 {
                     GraphABC.GraphABC.ClearWindow();
                     GraphABC.GraphABC.FloodFill(1, 1, GraphABC.GraphABC.RGB(126, 78, 199));
@@ -1289,7 +1325,7 @@ namespace Мельница
                     PABCSystem.PABCSystem.Write("ВЫИГРАЛИ"); 
                     return;
                 }
-                else if (t1 == 2)
+                else if ((comp == 1 ? t2 : t1) == 2)
                 {
                     GraphABC.GraphABC.ClearWindow();
                     GraphABC.GraphABC.FloodFill(1, 1, GraphABC.GraphABC.RGB(63, 229, 21));
