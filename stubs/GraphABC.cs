@@ -12,11 +12,9 @@ using System.Windows.Forms;
 
 namespace GraphABC
 {
-    public delegate void v(int x, int y, int mousebutton);
-
     public static class GraphABC
     {
-        public static v OnMouseDown;
+        public static Action<int, int, int> OnMouseDown; //x, y, кнопка мыши
 
         private static readonly Bitmap picture = new Bitmap(640, 480);
         private static Color brushColor = Color.White, penColor = Color.Black, fontColor = Color.Black;

@@ -1491,7 +1491,7 @@ namespace Мельница
 
         public static void Color()
         {
-            GraphABC.GraphABC.OnMouseDown =new  GraphABC.v(MouseDown); 
+            GraphABC.GraphABC.OnMouseDown = MouseDown;
             while (t1 > 2 || t2 > 2)
             {
 
