@@ -1489,7 +1489,7 @@ namespace Мельница
         }
 
 
-        public static void Color()
+        public static void Play()//передаёт щелчки мыши в MouseDown и ждёт конца игры
         {
             GraphABC.GraphABC.OnMouseDown = MouseDown;
             while (t1 > 2 || t2 > 2)
@@ -1514,7 +1514,7 @@ namespace Мельница
             p = 0;
             WriteCentreCoordinates();
             tablo();
-            Color();
+            Play();
         }
 
     }
