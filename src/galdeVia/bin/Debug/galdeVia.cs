@@ -197,8 +197,7 @@ namespace Мельница
             GraphABC.GraphABC.Line(20, 425, 120, 325);
             GraphABC.GraphABC.Line(410, 35, 310, 135);
             int i;
-            int forVar367 = 24;
-            for (i = 1; i <= forVar367; i++)
+            for (i = 1; i <= 24; i++)
             {
                 GraphABC.GraphABC.Circle(CircleCoord[i].NullBasedArray[0], CircleCoord[i].NullBasedArray[1], 20);
             }
@@ -207,12 +206,8 @@ namespace Мельница
         public static int three_in_line_array(int i)
         {
             int a1, a = default, b = default, rz, d, z;
-            int e = 20;
-            int q = 20;
             int n, o = default;
-            d = 1;
-            int forVar368 = e;
-            for (d = 1; d <= forVar368; d++)
+            for (d = 1; d <= 20; d++)
             {
                 if (_3NumInLine[1].NullBasedArray[d - 1] == i || _3NumInLine[2].NullBasedArray[d - 1] == i ||
                     _3NumInLine[3].NullBasedArray[d - 1] == i)
@@ -224,8 +219,7 @@ namespace Мельница
                         (maps.NullBasedArray[_3NumInLine[3].NullBasedArray[d - 1] - 1] - 1) *
                         (maps.NullBasedArray[_3NumInLine[3].NullBasedArray[d - 1] - 1] - 1) == 0)
                     {
-                        int forVar369 = e;
-                        for (z = 1; z <= forVar369; z++)
+                        for (z = 1; z <= 20; z++)
                         {
                             if (_3NumInLine[1].NullBasedArray[d - 1] == _3NumInLine[1].NullBasedArray[z - 1])
                             {
@@ -259,8 +253,7 @@ namespace Мельница
                                 GraphABC.GraphABC.TextOut(1, 1, "Заберите любую фишку Игрока2 с поля");
                             }
                         }
-                        int forVar370 = q;
-                        for (rz = 1; rz <= forVar370; rz++)
+                        for (rz = 1; rz <= 20; rz++)
                         {
                             if (_3NumInLine[1].NullBasedArray[d - 1] == _3NumInLine[1].NullBasedArray[rz - 1])
                             {
@@ -277,8 +270,7 @@ namespace Мельница
                             (maps.NullBasedArray[_3NumInLine[3].NullBasedArray[d - 1] - 1] - 2) *
                             (maps.NullBasedArray[_3NumInLine[3].NullBasedArray[d - 1] - 1] - 2) == 0)
                         {
-                            int forVar371 = e;
-                            for (a1 = 1; a1 <= forVar371; a1++)
+                            for (a1 = 1; a1 <= 20; a1++)
                             {
                                 if (_3NumInLine[1].NullBasedArray[d - 1] == _3NumInLine[1].NullBasedArray[a1 - 1])
                                 {
@@ -312,8 +304,7 @@ namespace Мельница
                                     GraphABC.GraphABC.TextOut(1, 1, "Заберите любую фишку Игрока1 с поля");
                                 }
                             }
-                            int forVar372 = q;
-                            for (n = 1; n <= forVar372; n++)
+                            for (n = 1; n <= 20; n++)
                             {
                                 if (_3NumInLine[1].NullBasedArray[d - 1] == _3NumInLine[1].NullBasedArray[n - 1])
                                 {
@@ -345,8 +336,6 @@ namespace Мельница
         public static void CompStep()//обработчик хода компьютера
         {
             int b1, c2, d3, i, i2, j3, g1, h = default;
-            int l2, q2, j2, k2, l3, m3, n3, p1, q1, q3, r3, s3, d1, e1, x1, y1, v1, w1, n1, o1, a2, b2, u2, w2, f1;
-            int i1 = 24;
             if (comp == 1)//компьютер - Игрок1: ходит за Игрока2, поменявшись с ним местами, и перерисовывает поле
             {
                 swap_players();
@@ -397,14 +386,12 @@ namespace Мельница
                                 GraphABC.GraphABC.TextOut(1, 1, "Какую фишку хотите забрать?");
                                 if (c % 2 == 0 && s1 == 0 && comp == 2)
                                 {
-                                    l2 = m;
-                                    int forVar374 = l2;
+                                    int forVar374 = m;
                                     j3 = 1;
                                     if (j3 <= forVar374)
                                         while (true)
                                         {
-                                            q2 = 24;
-                                            int forVar375 = q2;
+                                            int forVar375 = 24;
                                             g1 = 1;
                                             if (g1 <= forVar375)
                                                 while (true)
@@ -450,13 +437,11 @@ namespace Мельница
                                 GraphABC.GraphABC.TextOut(1, 1, "Какую фишку хотите забрать?");
                                 if (c % 2 == 0 && s1 == 0 && comp == 2)
                                 {
-                                    j2 = m;
-                                    int forVar376 = j2;
+                                    int forVar376 = m;
                                     j3 = 1;
                                     if (j3 <= forVar376) while (true)
                                         {
-                                            k2 = 24;
-                                            int forVar377 = k2;
+                                            int forVar377 = 24;
                                             g1 = 1;
                                             if (g1 <= forVar377)
                                                 while (true)
@@ -502,13 +487,11 @@ namespace Мельница
                                 GraphABC.GraphABC.TextOut(1, 1, "Какую фишку хотите забрать?");
                                 if (c % 2 == 0 && s1 == 0 && comp == 2)
                                 {
-                                    l3 = m;
-                                    int forVar378 = l3;
+                                    int forVar378 = m;
                                     j3 = 1;
                                     if (j3 <= forVar378) while (true)
                                         {
-                                            m3 = 24;
-                                            int forVar379 = m3;
+                                            int forVar379 = 24;
                                             g1 = 1;
                                             if (g1 <= forVar379) while (true)
                                                 {
@@ -568,13 +551,11 @@ namespace Мельница
                                     GraphABC.GraphABC.TextOut(1, 1, "Какую фишку хотите забрать?");
                                     if (c % 2 == 0 && s1 == 0 && comp == 2)
                                     {
-                                        m3 = m;
-                                        int forVar381 = m3;
+                                        int forVar381 = m;
                                         j3 = 1;
                                         if (j3 <= forVar381) while (true)
                                             {
-                                                n3 = 24;
-                                                int forVar382 = n3;
+                                                int forVar382 = 24;
                                                 g1 = 1;
                                                 if (g1 <= forVar382) while (true)
                                                     {
@@ -620,13 +601,11 @@ namespace Мельница
                                     GraphABC.GraphABC.TextOut(1, 1, "Какую фишку хотите забрать?");
                                     if (c % 2 == 0 && s1 == 0 && comp == 2)
                                     {
-                                        p1 = m;
-                                        int forVar383 = p1;
+                                        int forVar383 = m;
                                         j3 = 1;
                                         if (j3 <= forVar383) while (true)
                                             {
-                                                q1 = 24;
-                                                int forVar384 = q1;
+                                                int forVar384 = 24;
                                                 g1 = 1;
                                                 if (g1 <= forVar384) while (true)
                                                     {
@@ -671,13 +650,11 @@ namespace Мельница
                                     GraphABC.GraphABC.TextOut(1, 1, "Какую фишку хотите забрать?");
                                     if (c % 2 == 0 && s1 == 0 && comp == 2)
                                     {
-                                        q3 = m;
-                                        int forVar385 = q3;
+                                        int forVar385 = m;
                                         j3 = 1;
                                         if (j3 <= forVar385) while (true)
                                             {
-                                                r3 = 24;
-                                                int forVar386 = r3;
+                                                int forVar386 = 24;
                                                 g1 = 1;
                                                 if (g1 <= forVar386) while (true)
                                                     {
@@ -738,13 +715,11 @@ namespace Мельница
                         GraphABC.GraphABC.TextOut(1, 1, "Какую фишку хотите забрать?");
                         if (c % 2 == 0 && s1 == 0 && comp == 2)
                         {
-                            r3 = m;
-                            int forVar388 = r3;
+                            int forVar388 = m;
                             j3 = 1;
                             if (j3 <= forVar388) while (true)
                                 {
-                                    s3 = 24;
-                                    int forVar389 = s3;
+                                    int forVar389 = 24;
                                     i2 = 1;
                                     if (i2 <= forVar389) while (true)
                                         {
@@ -774,7 +749,7 @@ namespace Мельница
             {
                 m = 0;
                 GraphABC.GraphABC.TextOut(1, 1, "Игрок2, переставьте фишку!");
-                int forVar390 = i1;
+                int forVar390 = 24;
                 i = q;
                 if (i <= forVar390)
                     while (true)
@@ -821,13 +796,11 @@ namespace Мельница
                                     GraphABC.GraphABC.TextOut(1, 1, "Какую фишку хотите забрать?");
                                     if (c % 2 == 0 && s1 == 0 && comp == 2)
                                     {
-                                        d1 = m;
-                                        int forVar392 = d1;
+                                        int forVar392 = m;
                                         j3 = 1;
                                         if (j3 <= forVar392) while (true)
                                             {
-                                                e1 = 24;
-                                                int forVar393 = e1;
+                                                int forVar393 = 24;
                                                 i = 1;
                                                 if (i <= forVar393) while (true)
                                                     {
@@ -869,13 +842,11 @@ namespace Мельница
                                     GraphABC.GraphABC.TextOut(1, 1, "Какую фишку хотите забрать?");
                                     if (c % 2 == 0 && s1 == 0 && comp == 2)
                                     {
-                                        x1 = m;
-                                        int forVar394 = x1;
+                                        int forVar394 = m;
                                         j3 = 1;
                                         if (j3 <= forVar394) while (true)
                                             {
-                                                y1 = 24;
-                                                int forVar395 = y1;
+                                                int forVar395 = 24;
                                                 i = 1;
                                                 if (i <= forVar395) while (true)
                                                     {
@@ -917,13 +888,11 @@ namespace Мельница
                                     GraphABC.GraphABC.TextOut(1, 1, "Какую фишку хотите забрать?");
                                     if (c % 2 == 0 && s1 == 0 && comp == 2)
                                     {
-                                        v1 = m;
-                                        int forVar396 = v1;
+                                        int forVar396 = m;
                                         j3 = 1;
                                         if (j3 <= forVar396) while (true)
                                             {
-                                                w1 = 24;
-                                                int forVar397 = w1;
+                                                int forVar397 = 24;
                                                 i = 1;
                                                 if (i <= forVar397) while (true)
                                                     {
@@ -980,13 +949,11 @@ namespace Мельница
                                         GraphABC.GraphABC.TextOut(1, 1, "Какую фишку хотите забрать?");
                                         if (c % 2 == 0 && s1 == 0 && comp == 2)
                                         {
-                                            n1 = m;
-                                            int forVar411 = n1;
+                                            int forVar411 = m;
                                             j3 = 1;
                                             if (j3 <= forVar411) while (true)
                                                 {
-                                                    o1 = 24;
-                                                    int forVar412 = o1;
+                                                    int forVar412 = 24;
                                                     i = 1;
                                                     if (i <= forVar412) while (true)
                                                         {
@@ -1028,13 +995,11 @@ namespace Мельница
                                         GraphABC.GraphABC.TextOut(1, 1, "Какую фишку хотите забрать?");
                                         if (c % 2 == 0 && s1 == 0 && comp == 2)
                                         {
-                                            a2 = m;
-                                            int forVar413 = a2;
+                                            int forVar413 = m;
                                             j3 = 1;
                                             if (j3 <= forVar413) while (true)
                                                 {
-                                                    b2 = 24;
-                                                    int forVar414 = b2;
+                                                    int forVar414 = 24;
                                                     i = 1;
                                                     if (i <= forVar414) while (true)
                                                         {
@@ -1076,13 +1041,11 @@ namespace Мельница
                                         GraphABC.GraphABC.TextOut(1, 1, "Какую фишку хотите забрать?");
                                         if (c % 2 == 0 && s1 == 0 && comp == 2)
                                         {
-                                            u2 = m;
-                                            int forVar415 = u2;
+                                            int forVar415 = m;
                                             j3 = 1;
                                             if (j3 <= forVar415) while (true)
                                                 {
-                                                    w2 = 24;
-                                                    int forVar416 = w2;
+                                                    int forVar416 = 24;
                                                     i = 1;
                                                     if (i <= forVar416) while (true)
                                                         {
@@ -1116,7 +1079,7 @@ namespace Мельница
                     }
                     if (h == 0)
                     {
-                        int forVar398 = i1;
+                        int forVar398 = 24;
                         i = 1;
                         if (i <= forVar398)
                             while (true)
@@ -1142,14 +1105,12 @@ namespace Мельница
                             GraphABC.GraphABC.TextOut(1, 1, "Какую фишку хотите забрать?");
                             if (c % 2 == 0 && s1 == 0 && comp == 2)
                             {
-                                f1 = m;
-                                int forVar399 = f1;
+                                int forVar399 = m;
                                 j3 = 1;
                                 if (j3 <= forVar399)
                                     while (true)
                                     {
-                                        g1 = 24;
-                                        int forVar400 = g1;
+                                        int forVar400 = 24;
                                         i = 1;
                                         if (i <= forVar400) while (true)
                                             {
@@ -1174,7 +1135,7 @@ namespace Мельница
                             }
                             else if (c % 2 == 1 && s2 == 0 && comp == 1)
                             {
-                                int forVar401 = i1;
+                                int forVar401 = 24;
                                 i = 1;
                                 if (i <= forVar401) while (true)
                                     {
@@ -1228,7 +1189,7 @@ namespace Мельница
 
         public static void MouseDown(int x, int y, int mb)
         {
-            int i2, forVar402, forVar403, n1, o1, p1, q1;
+            int i2;
             int q = -1;
             int forVar405 = 24;
             i2 = 1;
@@ -1256,13 +1217,9 @@ namespace Мельница
                 GraphABC.GraphABC.TextOut(1, 1, "Какую фишку хотите забрать?");
                 if (c % 2 == 0 && s1 == 0 && comp != 2)
                 {
-                    n1 = m;
-                    forVar402 = n1;
-                    for (i2 = 1; i2 <= forVar402; i2++)
+                    for (i2 = 1; i2 <= m; i2++)
                     {
-                        o1 = 24;
-                        forVar403 = o1;
-                        for (q = 1; q <= forVar403; q++)
+                        for (q = 1; q <= 24; q++)
                         {
                             if ((x - CircleCoord[q].NullBasedArray[0]) * (x - CircleCoord[q].NullBasedArray[0]) +
                                 (y - CircleCoord[q].NullBasedArray[1]) * (y - CircleCoord[q].NullBasedArray[1]) < 401)
@@ -1286,13 +1243,9 @@ namespace Мельница
                 
                 else if (c % 2 == 1 && s2 == 0 && comp != 1)
                 {
-                    p1 = m;
-                    forVar402 = p1;
-                    for (i2 = 1; i2 <= forVar402; i2++)
+                    for (i2 = 1; i2 <= m; i2++)
                     {
-                        q1 = 24;
-                        forVar403 = q1;
-                        for (q = 1; q <= forVar403; q++)
+                        for (q = 1; q <= 24; q++)
                         {
                             if ((x - CircleCoord[q].NullBasedArray[0]) * (x - CircleCoord[q].NullBasedArray[0]) +
                                 (y - CircleCoord[q].NullBasedArray[1]) * (y - CircleCoord[q].NullBasedArray[1]) < 401)
