@@ -15,7 +15,7 @@ namespace Мельница
         public static map24 maps;
         public static aray40 mapsA_flag;
         public static bool isInitialized;
-        [System.STAThreadAttribute()]
+        [System.STAThread]
         public static void Main()
         {
 
